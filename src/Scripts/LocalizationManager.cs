@@ -28,7 +28,7 @@ public class LocalizationManager
     public const string chinese = "Chinese";
     public const string english = "English";
     private const string japanese = "Japanese.txt";
-    private const string russian = "Russian.txt";
+    public const string russian = "Russian.txt";
     //判断打开游戏时默认的语言
     public string language;
     public static string GetLanguage()
@@ -72,7 +72,7 @@ public class LocalizationManager
             language = PlayerPrefs.GetString("Language");
         }
         //获取选取的语言
-        string str = Resources.Load<TextAsset>(language).text;
+        string str = Resources.Load<TextAsset>(language.Replace(".txt", "")).text;
 
         string[] strArray = str.Split('\n');
 
