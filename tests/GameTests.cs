@@ -6,7 +6,7 @@ using UnityEngine.Purchasing;
 using Xunit;
 
 //通过示例的场景测试游戏
-public class GameTests
+public partial class GameTests
 {
     public GameTests()
     {

@@ -96,6 +96,7 @@ public class TtadManager : MonoBehaviour
     //显示banner
     public void BannerBtnClick()
     {
+        LoadBanner();
     }
 
     //加载banner
@@ -120,6 +121,7 @@ public class TtadManager : MonoBehaviour
     //显示banner600_500
     public void BannerBtnClickFK()
     {
+        LoadBannerFK();
     }
 
     //加载banner600_500
@@ -178,6 +180,7 @@ public class TtadManager : MonoBehaviour
     //显示插屏
     public void InteractionBtnClick()
     {
+        LoadInteraction();
     }
 
 

@@ -176,7 +176,7 @@ public class AdmobInterface : MonoBehaviour
     /// </summary>
     public void RemoveBanner()
     {
-
+        ttadManager.BannerHidden();
     }
 
     public void onInterstitialEvent(string eventName, string msg)
