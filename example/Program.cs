@@ -19,6 +19,8 @@ public class Program
                 case "key":
                     Input.held = Enum.Parse<KeyCode>(words[1]);
                     Engine.Step(0.1f);
+                    Input.held = KeyCode.None;
+                    Engine.Step(0.1f);
                     break;
                 case "wait":
                     for (int i = (int)Math.Round(float.Parse(words[1]) * 10); i > 0 && !Application.quit; i--)

@@ -5,9 +5,11 @@ using Xunit;
 //广告：读安卓 activity 替身记录的调用
 public partial class GameTests
 {
-    static void Press(KeyCode key)
+    static void Press(KeyCode key, float seconds = 0.1f)
     {
         Input.held = key;
+        Wait(seconds);
+        Input.held = KeyCode.None;
         Engine.Step(0.1f);
     }
 
@@ -88,6 +90,16 @@ public partial class GameTests
         Assert.False(Application.quit);
         Assert.Equal(2, AndroidJavaObject.calls.Count(call => call.StartsWith("makeToast")));
         Wait(1);
+        Press(KeyCode.Escape);
+        Assert.True(Application.quit);
+    }
+
+    [Fact]
+    public void BackKeyHeldIsOnePress()
+    {
+        Engine.Step(0.1f);
+        Press(KeyCode.Escape, 0.5f);
+        Assert.False(Application.quit);
         Press(KeyCode.Escape);
         Assert.True(Application.quit);
     }

@@ -45,7 +45,7 @@ public class TtadManager : MonoBehaviour
 
     private void Update()
     {
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             if (jo != null && escapeTimes == 0)
             {

@@ -41,7 +41,7 @@ namespace UnityEngine
                     behaviour.Send("Update");
                 }
             }
-            Input.held = KeyCode.None;
+            Input.before = Input.held;
             time += seconds;
             foreach (Coroutine coroutine in routines.ToArray())
             {
@@ -87,12 +87,14 @@ namespace UnityEngine
 
     public static class Input
     {
-        //主机按住的键，只按一帧
+        //主机按住的键，按住到主机松开
         public static KeyCode held;
+        internal static KeyCode before;
 
-        public static bool GetKey(KeyCode key)
+        //只在按下的那一帧为真
+        public static bool GetKeyDown(KeyCode key)
         {
-            return held == key;
+            return held == key && before != key;
         }
     }
 
