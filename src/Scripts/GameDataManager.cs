@@ -35,9 +35,8 @@ public class GameDataManager
         {
             return 0;
         }
-        string jsonStr = json;
         //解析Json存储数据
-        jsonData = JsonUtility.FromJson<JsonData>(jsonStr);
+        jsonData = JsonUtility.FromJson<JsonData>(json);
         jsonDataList.Add(jsonData);
         return 1;
     }
@@ -49,9 +48,8 @@ public class GameDataManager
         {
             return 0;
         }
-        string jsonStr = json;
         //解析Json存储数据
-        stageConfig = JsonUtility.FromJson<StageConfigData>(jsonStr);
+        stageConfig = JsonUtility.FromJson<StageConfigData>(json);
         return 1;
     }
 }

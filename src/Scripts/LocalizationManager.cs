@@ -33,26 +33,25 @@ public class LocalizationManager
     public string language;
     public static string GetLanguage()
     {
-        string systemLanguage;
         if (Application.systemLanguage == SystemLanguage.Chinese)
         {
-            return systemLanguage = chinese;
+            return chinese;
         }
         else if (Application.systemLanguage == SystemLanguage.ChineseSimplified)
         {
-            return systemLanguage = chinese;
+            return chinese;
         }
         else if (Application.systemLanguage == SystemLanguage.Japanese)
         {
-            return systemLanguage = japanese;
+            return japanese;
         }
         else if (Application.systemLanguage == SystemLanguage.Russian)
         {
-            return systemLanguage = russian;
+            return russian;
         }
         else
         {
-            return systemLanguage = english;
+            return english;
         }
     }
 
