@@ -67,7 +67,7 @@ public class TtadManager : MonoBehaviour
         escapeTimes = 0;
     }
 
-    IEnumerator Delety(Action action, float timer)
+    IEnumerator Delay(Action action, float timer)
     {
         yield return new WaitForSeconds(timer);
         

@@ -6,14 +6,14 @@ public class UICamera : MonoBehaviour {
     public GameObject canvas;
 
     float screenHeight;
-    float screenWidht;
+    float screenWidth;
 
     void Start () {
 
         canvas = GameObject.Find("Canvas");
         screenHeight = Screen.height;
-        screenWidht = Screen.width;
-        if (screenWidht > screenHeight)
+        screenWidth = Screen.width;
+        if (screenWidth > screenHeight)
         {
             ChangeDirection();
             //横屏
@@ -42,9 +42,9 @@ public class UICamera : MonoBehaviour {
     void ChangeScaleFactor(int width,int height)
     {
         float val = screenHeight / height;
-        if (screenWidht < val * width)
+        if (screenWidth < val * width)
         {
-            val = screenWidht / width;
+            val = screenWidth / width;
         }
         canvas.GetComponent<CanvasScaler>().scaleFactor = val;
     }

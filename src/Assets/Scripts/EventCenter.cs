@@ -18,16 +18,16 @@ public delegate void CallBack<T>(T arg);
 
 public class EventCenter
 {
-    private static Dictionary<EventType, Delegate> m_MeassageAction = new Dictionary<EventType, Delegate>();
+    private static Dictionary<EventType, Delegate> m_MessageAction = new Dictionary<EventType, Delegate>();
 
     #region AddMesssageAction
     private static void OnListenerAdding(EventType eventType, Delegate callBack)
     {
-        if (!m_MeassageAction.ContainsKey(eventType))
+        if (!m_MessageAction.ContainsKey(eventType))
         {
-            m_MeassageAction.Add(eventType, null);
+            m_MessageAction.Add(eventType, null);
         }
-        Delegate d = m_MeassageAction[eventType];
+        Delegate d = m_MessageAction[eventType];
         if (d != null && d.GetType() != callBack.GetType())
         {
             throw new Exception(string.Format("尝试为事件{0}添加不同类型委托,当前委托类型为{1},要添加的委托类型为{2}", eventType, d.GetType(), callBack.GetType()));
@@ -38,14 +38,14 @@ public class EventCenter
     {
         OnListenerAdding(eventType, callBack);
 
-        m_MeassageAction[eventType] = (CallBack)m_MeassageAction[eventType] + callBack;
+        m_MessageAction[eventType] = (CallBack)m_MessageAction[eventType] + callBack;
     }
 
     public static void AddListener<T>(EventType eventType, CallBack<T> callBack)
     {
         OnListenerAdding(eventType, callBack);
 
-        m_MeassageAction[eventType] = (CallBack<T>)m_MeassageAction[eventType] + callBack;
+        m_MessageAction[eventType] = (CallBack<T>)m_MessageAction[eventType] + callBack;
     }
     #endregion
 
@@ -53,9 +53,9 @@ public class EventCenter
     //移除监听
     private static void OnListenerRemoving(EventType eventType, Delegate callBack)
     {
-        if (m_MeassageAction.ContainsKey(eventType))
+        if (m_MessageAction.ContainsKey(eventType))
         {
-            Delegate d = m_MeassageAction[eventType];
+            Delegate d = m_MessageAction[eventType];
             if (d == null)
             {
                 throw new Exception(string.Format("移除监听错误，事件{0}没有对应的委托", eventType));
@@ -79,7 +79,7 @@ public class EventCenter
     {
         OnListenerRemoving(eventType, callBack);
 
-        m_MeassageAction[eventType] = (CallBack)m_MeassageAction[eventType] - callBack;
+        m_MessageAction[eventType] = (CallBack)m_MessageAction[eventType] - callBack;
 
         OnListenerRemoved(eventType);
     }
@@ -90,7 +90,7 @@ public class EventCenter
     {
         OnListenerRemoving(eventType, callBack);
 
-        m_MeassageAction[eventType] = (CallBack<T>)m_MeassageAction[eventType] - callBack;
+        m_MessageAction[eventType] = (CallBack<T>)m_MessageAction[eventType] - callBack;
 
         OnListenerRemoved(eventType);
     }
@@ -100,7 +100,7 @@ public class EventCenter
     public static void BroadCast(EventType eventType)
     {
         Delegate d;
-        if (m_MeassageAction.TryGetValue(eventType, out d))
+        if (m_MessageAction.TryGetValue(eventType, out d))
         {
             CallBack callBack = d as CallBack;
             if (callBack != null)
@@ -118,7 +118,7 @@ public class EventCenter
     public static void BroadCast<T>(EventType eventType, T arg)
     {
         Delegate d;
-        if (m_MeassageAction.TryGetValue(eventType, out d))
+        if (m_MessageAction.TryGetValue(eventType, out d))
         {
             CallBack<T> callBack = d as CallBack<T>;
 
@@ -138,9 +138,9 @@ public class EventCenter
     //移除监听
     private static void OnListenerRemoved(EventType eventType)
     {
-        if (m_MeassageAction[eventType] == null)
+        if (m_MessageAction[eventType] == null)
         {
-            m_MeassageAction.Remove(eventType);
+            m_MessageAction.Remove(eventType);
         }
     }
 }
